@@ -1,0 +1,16 @@
+using UnityEngine;
+using LuaInterface;
+
+/// <summary>
+/// The default is TRIANGLE. Change it before BlockGlobal is first used, since the package directory
+/// is fixed then.
+/// </summary>
+public static class BlockGameMode
+{
+	public static BlockGameType gameInt;
+
+	static BlockGameMode()
+	{
+		gameInt =  BlockGameType.TRIANGLE;
+	}
+}

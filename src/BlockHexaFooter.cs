@@ -1,0 +1,99 @@
+using UnityEngine;
+
+/// <summary>
+/// Fixed hexagon board layouts. footer and defaultFooter hold equal values but are separate
+/// objects, so changing footer leaves the default untouched.
+/// </summary>
+public class BlockHexaFooter : PolygonFooter {
+
+	HexaFooter mFooter;
+	HexaFooter mInitFooter;
+	HexaFooter mDefaultFooter;
+
+	HexaFooter[] mVaildInitFooters;
+
+	public BlockHexaFooter()
+	{
+		mFooter = new HexaFooter();
+		mFooter.width = 9;
+		mFooter.height = 6;
+		mFooter.zoom = 0.8f;
+		mFooter.Dimension = 90.0f;
+
+		mInitFooter = new HexaFooter();
+		mInitFooter.width = 17;
+		mInitFooter.height = 6;
+		mInitFooter.zoom = 0.54f;
+		mInitFooter.Dimension = 90.0f;
+
+		mDefaultFooter = new HexaFooter();
+		mDefaultFooter.width = 9;
+		mDefaultFooter.height = 6;
+		mDefaultFooter.zoom = 0.8f;
+		mDefaultFooter.Dimension = 90.0f;
+
+		// The candidate layouts grow from 17x6 to 28x9 while zoom shrinks from 0.52 to 0.4.
+		// Entries 0 and 1 differ only in Dimension.
+		mVaildInitFooters = new HexaFooter[5];
+		mVaildInitFooters[0] = new HexaFooter();
+		mVaildInitFooters[0].width = 17;
+		mVaildInitFooters[0].height = 6;
+		mVaildInitFooters[0].zoom = 0.52f;
+		mVaildInitFooters[0].Dimension = 90.0f;
+
+		mVaildInitFooters[1] = new HexaFooter();
+		mVaildInitFooters[1].width = 17;
+		mVaildInitFooters[1].height = 6;
+		mVaildInitFooters[1].zoom = 0.52f;
+		mVaildInitFooters[1].Dimension = 92.0f;
+
+		mVaildInitFooters[2] = new HexaFooter();
+		mVaildInitFooters[2].width = 20;
+		mVaildInitFooters[2].height = 7;
+		mVaildInitFooters[2].zoom = 0.452f;
+		mVaildInitFooters[2].Dimension = 90.0f;
+
+		mVaildInitFooters[3] = new HexaFooter();
+		mVaildInitFooters[3].width = 23;
+		mVaildInitFooters[3].height = 8;
+		mVaildInitFooters[3].zoom = 0.42f;
+		mVaildInitFooters[3].Dimension = 90.0f;
+
+		mVaildInitFooters[4] = new HexaFooter();
+		mVaildInitFooters[4].width = 28;
+		mVaildInitFooters[4].height = 9;
+		mVaildInitFooters[4].zoom = 0.4f;
+		mVaildInitFooters[4].Dimension = 90.0f;
+
+	}
+
+	/// <summary>
+	/// These hide the base members. A caller holding a PolygonFooter reference gets the base
+	/// versions instead.
+	/// </summary>
+	new public BlockFooter footer {
+		get {
+			return mFooter;
+		}
+	}
+
+	new public BlockFooter initFooter
+	{
+		get {
+			return mInitFooter;
+		}
+	}
+
+	new public BlockFooter defaultFooter {
+		get {
+			return mDefaultFooter;
+		}
+	}
+
+	new public BlockFooter[] validInitFooters {
+		get {
+			return mVaildInitFooters;
+		}
+	}
+
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Byte-backed command code; values above 255 cannot be added.
+/// </summary>
+internal enum CMD : byte
+{
+    CONTROL_OUT_STATUS = (byte)1,
+}

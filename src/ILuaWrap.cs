@@ -1,0 +1,7 @@
+/// <summary>
+/// Implemented by types that expose themselves to Lua when Register is called.
+/// </summary>
+public interface ILuaWrap
+{
+    void Register();
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Runtime.InteropServices;
+
+#nullable disable
+namespace LuaInterface
+{
+    /// <summary>
+    /// Called from native Lua, so it must use the cdecl convention.
+    /// </summary>
+    [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
+    public delegate int LuaCSFunction(IntPtr luaState);
+}

@@ -1,0 +1,10 @@
+using System;
+
+#nullable disable
+namespace LuaInterface
+{
+    /// <summary>
+    /// Supplies script chunks to the loader; it sets size through the ref parameter.
+    /// </summary>
+    public delegate string LuaChunkReader(System.IntPtr luaState, ref ReaderInfo data, ref IntPtr size);
+}

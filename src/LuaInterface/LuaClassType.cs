@@ -1,0 +1,14 @@
+using System;
+
+#nullable disable
+namespace LuaInterface
+{
+    /// <summary>
+    /// returnTypes holds one array of types per method.
+    /// </summary>
+    internal struct LuaClassType
+    {
+        public Type klass;
+        public Type[][] returnTypes;
+    }
+}

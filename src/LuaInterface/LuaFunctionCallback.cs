@@ -1,0 +1,10 @@
+using System;
+
+#nullable disable
+namespace LuaInterface
+{
+    /// <summary>
+    /// Returns the number of values it pushed onto the Lua stack.
+    /// </summary>
+    public delegate int LuaFunctionCallback(System.IntPtr luaState);
+}

@@ -1,0 +1,7 @@
+namespace LuaInterface
+{
+    /// <summary>
+    /// Measures elapsed time from a marker value.
+    /// </summary>
+    public delegate ulong LuaGetSeconds(ulong marker);
+}

@@ -1,0 +1,10 @@
+using System;
+
+#nullable disable
+namespace LuaInterface
+{
+    /// <summary>
+    /// Called with the native timer handle.
+    /// </summary>
+    public delegate void LuaTimerFunc(IntPtr timer);
+}

@@ -1,0 +1,23 @@
+/// <summary>
+/// Groups by tens per stage: 1x gate, 2x home, 3x room; the ones digit gives the state within that
+/// stage.
+/// </summary>
+public enum STATUS
+{
+    STATUS_NOTING = 0,
+    STATUS_CONNECTING = 1,
+    STATUS_WORKING = 4,
+    STATUS_CONNECTFAIL = -1,
+    STATUS_DROPPED = 2,
+    STATUS_GATE_CON_ING = 10, // 0x0000000A
+    STATUS_GATE_CON_OK = 11, // 0x0000000B
+    STATUS_GATE_CON_FAILED = 12, // 0x0000000C
+    STATUS_GATE_DROPPED = 13, // 0x0000000D
+    STATUS_HOME_CON_ING = 20, // 0x00000014
+    STATUS_HOME_CON_OK = 21, // 0x00000015
+    STATUS_HOME_CON_FAILED = 22, // 0x00000016
+    STATUS_HOME_DROPPED = 23, // 0x00000017
+    STATUS_ROOM_WORKING = 30, // 0x0000001E
+    STATUS_ROOM_FAILED = 31, // 0x0000001F
+    STATUS_ROOM_DROPPED = 32, // 0x00000020
+}
