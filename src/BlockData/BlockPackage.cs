@@ -1,4 +1,3 @@
-using SimpleJson;
 using LitJson;
 
 using System;
@@ -8,7 +7,6 @@ using UnityEngine;
 
 using LuaInterface;
 
-using AssetBundles;
 
 namespace BlockData
 {

@@ -1,0 +1,9 @@
+namespace Waste
+{
+    /// <summary>
+    /// One entry of an MBTable.
+    /// </summary>
+    public interface MBLine
+    {
+    }
+}
