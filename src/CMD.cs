@@ -3,5 +3,5 @@
 /// </summary>
 internal enum CMD : byte
 {
-    CONTROL_OUT_STATUS = (byte)1,
+    CONTROL_OUT_STATUS = 1,
 }

@@ -3,8 +3,8 @@
 /// </summary>
 public enum CMD_SOURCE : byte
 {
-    SOURCE_NONE = (byte)0,
-    SOURCE_GATE = (byte)1,
-    SOURCE_HOME = (byte)2,
-    SOURCE_ROOM = (byte)3,
+    SOURCE_NONE = 0,
+    SOURCE_GATE = 1,
+    SOURCE_HOME = 2,
+    SOURCE_ROOM = 3,
 }

@@ -121,7 +121,7 @@ public class HexaFooter : BlockFooter
 	
 	public Vector3 PuzzleToWorld(BlockPoint point)
 	{
-		return PuzzleToWorld((float)point.x, (float)point.y);
+		return PuzzleToWorld(point.x, point.y);
 	}
 	
 	public Vector3 PuzzleToWorld (float x, float y)

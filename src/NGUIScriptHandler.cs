@@ -4,17 +4,17 @@
 /// </summary>
 public enum NGUIScriptHandler : byte
 {
-    OnClick = (byte)0,
-    OnPointerDown = (byte)1,
-    OnPointerUp = (byte)2,
-    OnSelect = (byte)3,
-    OnUpdateSelect = (byte)4,
-    OnPointerEnter = (byte)5,
-    OnPointerExit = (byte)6,
-    OnDragStart = (byte)7,
-    OnDrag = (byte)8,
-    OnDragStop = (byte)9,
-    OnDragDropStart = (byte)10, // 0x0A
-    OnDragDropRelease = (byte)11, // 0x0B
-    OnTooltip = (byte)12, // 0x0C
+    OnClick = 0,
+    OnPointerDown = 1,
+    OnPointerUp = 2,
+    OnSelect = 3,
+    OnUpdateSelect = 4,
+    OnPointerEnter = 5,
+    OnPointerExit = 6,
+    OnDragStart = 7,
+    OnDrag = 8,
+    OnDragStop = 9,
+    OnDragDropStart = 10, // 0x0A
+    OnDragDropRelease = 11, // 0x0B
+    OnTooltip = 12, // 0x0C
 }

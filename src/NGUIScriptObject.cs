@@ -3,12 +3,12 @@
 /// </summary>
 public enum NGUIScriptObject : byte
 {
-    None = (byte)0,
-    Button = (byte)1,
-    InputField = (byte)2,
-    Slider = (byte)3,
-    FontString = (byte)4,
-    CheckButton = (byte)6,
-    NGUITexture = (byte)9,
-    GameObject = (byte)10, // 0x0A
+    None = 0,
+    Button = 1,
+    InputField = 2,
+    Slider = 3,
+    FontString = 4,
+    CheckButton = 6,
+    NGUITexture = 9,
+    GameObject = 10, // 0x0A
 }
