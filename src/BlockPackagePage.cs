@@ -131,7 +131,7 @@ public class BlockPackagePage : MonoBehaviour
 
 	public static void Register(System.IntPtr L)
 	{
-		using(LuaRgsHelper.RgsObject xObj = LuaRgsHelper.RgsClass<BlockPackagePage, Component>(TypeOfPackagePage))
+		using(LuaRgsHelper.RgsClass<BlockPackagePage, Component>(TypeOfPackagePage))
 		{
 			LuaRgsHelper.ClassType<BlockPackagePage>();
 

@@ -45,8 +45,7 @@ public static class NGUIShaderMgr
 		{
 			if (fullPath)
 			{
-				string path = name;
-				return AssetBundleManager.Load<Shader>(path);
+				return AssetBundleManager.Load<Shader>(name);
 			}
 			else
 				return Shader.Find(name);
@@ -64,8 +63,7 @@ public static class NGUIShaderMgr
 		}
 		if(_fullPath)
 		{
-			string path = _name;
-			Shader sh = AssetBundleManager.Load<Shader>(path);
+			Shader sh = AssetBundleManager.Load<Shader>(_name);
 			// A caller-given full path returns even a null result, since a path is not a shader
 			// name to look up; a mapped name that fails to load falls back below.
 			if (sh != null || fullPath)

@@ -102,8 +102,7 @@ public class iap : MonoBehaviour
     public static bool sdkisok = false;
     public void CallbackFromPlugin(string str)
     {
-        char[] chars = " ".ToCharArray();
-        string[] ss = str.Split(chars);
+        string[] ss = str.Split(' ');
         if (ss[0] == "prompt")
         {
         }

@@ -286,8 +286,7 @@ public static class BlockGlobal
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int setBlockCount(IntPtr L)
 	{
-		var tmpCount = LuaRgsHelper.Get<int>(1);
-		blockCount = tmpCount;
+		blockCount = LuaRgsHelper.Get<int>(1);
 
 		// The fake count is optional. Without it the previous fake settings stay, and a count
 		// above zero turns fake mode on.
@@ -304,11 +303,8 @@ public static class BlockGlobal
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	static int setTileSpinCount(IntPtr L)
 	{
-		var tmpMin = LuaRgsHelper.Get<int>(1);
-		var tmpMax = LuaRgsHelper.Get<int>(2);
-
-		minBlockTile = tmpMin;
-		maxBlockTile = tmpMax;
+		minBlockTile = LuaRgsHelper.Get<int>(1);
+		maxBlockTile = LuaRgsHelper.Get<int>(2);
 
 		return 0;
 	}
@@ -352,7 +348,7 @@ public static class BlockGlobal
 
     public static void Register(IntPtr L)
     {
-        using (LuaRgsHelper.RgsModule api = LuaRgsHelper.RgsM(libName))
+        using (LuaRgsHelper.RgsM(libName))
         {
             LuaRgsHelper.FunctionX("IsValidLevel", checkIsValidLevel);
             LuaRgsHelper.FunctionX("IsValidPackage", checkValidPackage);
