@@ -72,7 +72,7 @@ public class iap : MonoBehaviour
         }
 
         obj_name = gameObject.name;
-        do_init(gameObject.name, "CallbackFromPlugin");
+        do_init(obj_name, method_name);
         OnAppRun();
         device_id = xd_gameware.DeviceIdForAdmob;
         FWDebugUtil.Log("do_init in device: {0}", device_id);

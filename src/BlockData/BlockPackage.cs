@@ -130,13 +130,12 @@ public static class BlockGlobal
     public static string libName = "BlockGlobal";
 
 	/// <summary>
-	/// The loop bound of 13 must match the length of HtmlColorString. The new Package has null
-	/// levels until LoadPackage runs, so GetCount throws before then.
+	/// The new Package has null levels until LoadPackage runs, so GetCount throws before then.
 	/// </summary>
 	static BlockGlobal()
 	{
-		BlockColor = new Color32[13];
-		for(int i=0; i<13; i++)
+		BlockColor = new Color32[HtmlColorString.Length];
+		for(int i=0; i<HtmlColorString.Length; i++)
 		{
 			BlockColor[i] = ParseHtmlString(HtmlColorString[i]);
 		}
