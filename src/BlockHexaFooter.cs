@@ -10,7 +10,7 @@ public class BlockHexaFooter : PolygonFooter {
 	HexaFooter mInitFooter;
 	HexaFooter mDefaultFooter;
 
-	HexaFooter[] mVaildInitFooters;
+	HexaFooter[] mValidInitFooters;
 
 	public BlockHexaFooter()
 	{
@@ -34,36 +34,36 @@ public class BlockHexaFooter : PolygonFooter {
 
 		// The candidate layouts grow from 17x6 to 28x9 while zoom shrinks from 0.52 to 0.4.
 		// Entries 0 and 1 differ only in Dimension.
-		mVaildInitFooters = new HexaFooter[5];
-		mVaildInitFooters[0] = new HexaFooter();
-		mVaildInitFooters[0].width = 17;
-		mVaildInitFooters[0].height = 6;
-		mVaildInitFooters[0].zoom = 0.52f;
-		mVaildInitFooters[0].Dimension = 90.0f;
+		mValidInitFooters = new HexaFooter[5];
+		mValidInitFooters[0] = new HexaFooter();
+		mValidInitFooters[0].width = 17;
+		mValidInitFooters[0].height = 6;
+		mValidInitFooters[0].zoom = 0.52f;
+		mValidInitFooters[0].Dimension = 90.0f;
 
-		mVaildInitFooters[1] = new HexaFooter();
-		mVaildInitFooters[1].width = 17;
-		mVaildInitFooters[1].height = 6;
-		mVaildInitFooters[1].zoom = 0.52f;
-		mVaildInitFooters[1].Dimension = 92.0f;
+		mValidInitFooters[1] = new HexaFooter();
+		mValidInitFooters[1].width = 17;
+		mValidInitFooters[1].height = 6;
+		mValidInitFooters[1].zoom = 0.52f;
+		mValidInitFooters[1].Dimension = 92.0f;
 
-		mVaildInitFooters[2] = new HexaFooter();
-		mVaildInitFooters[2].width = 20;
-		mVaildInitFooters[2].height = 7;
-		mVaildInitFooters[2].zoom = 0.452f;
-		mVaildInitFooters[2].Dimension = 90.0f;
+		mValidInitFooters[2] = new HexaFooter();
+		mValidInitFooters[2].width = 20;
+		mValidInitFooters[2].height = 7;
+		mValidInitFooters[2].zoom = 0.452f;
+		mValidInitFooters[2].Dimension = 90.0f;
 
-		mVaildInitFooters[3] = new HexaFooter();
-		mVaildInitFooters[3].width = 23;
-		mVaildInitFooters[3].height = 8;
-		mVaildInitFooters[3].zoom = 0.42f;
-		mVaildInitFooters[3].Dimension = 90.0f;
+		mValidInitFooters[3] = new HexaFooter();
+		mValidInitFooters[3].width = 23;
+		mValidInitFooters[3].height = 8;
+		mValidInitFooters[3].zoom = 0.42f;
+		mValidInitFooters[3].Dimension = 90.0f;
 
-		mVaildInitFooters[4] = new HexaFooter();
-		mVaildInitFooters[4].width = 28;
-		mVaildInitFooters[4].height = 9;
-		mVaildInitFooters[4].zoom = 0.4f;
-		mVaildInitFooters[4].Dimension = 90.0f;
+		mValidInitFooters[4] = new HexaFooter();
+		mValidInitFooters[4].width = 28;
+		mValidInitFooters[4].height = 9;
+		mValidInitFooters[4].zoom = 0.4f;
+		mValidInitFooters[4].Dimension = 90.0f;
 
 	}
 
@@ -92,7 +92,7 @@ public class BlockHexaFooter : PolygonFooter {
 
 	new public BlockFooter[] validInitFooters {
 		get {
-			return mVaildInitFooters;
+			return mValidInitFooters;
 		}
 	}
 

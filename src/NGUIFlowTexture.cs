@@ -5,7 +5,7 @@ public class NGUIFlowTexture : MonoBehaviour
 	internal float mUvSpeed = 0.02f;
 	internal float mUvStart;
 	internal float mUvXMax = 0.9f;
-	internal float mTimeInteval = 3f;
+	internal float mTimeInterval = 3f;
 	public Material mCurMaterial = null;
 	private float mUvAdd = 0;
 	private bool mIsPlaying = false;
@@ -36,7 +36,7 @@ public class NGUIFlowTexture : MonoBehaviour
 			{
 				mIsPlaying = false;
 				mat.SetFloat("_IsOpenFlowLight", 0f);
-				Invoke("PlayOnceAgain", mTimeInteval);
+				Invoke("PlayOnceAgain", mTimeInterval);
 			}
 		}
 		else
