@@ -7,10 +7,10 @@ using LuaInterface;
 /// </summary>
 public static class BlockGameMode
 {
-	public static BlockGameType gameInt;
+	public static BlockGameType gameType;
 
 	static BlockGameMode()
 	{
-		gameInt =  BlockGameType.TRIANGLE;
+		gameType =  BlockGameType.TRIANGLE;
 	}
 }

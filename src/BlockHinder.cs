@@ -34,7 +34,7 @@ public class BlockHinder : MonoBehaviour {
 	{
 		mIsUp = isUp;
 
-		if (BlockGameMode.gameInt == BlockGameType.TRIANGLE) {
+		if (BlockGameMode.gameType == BlockGameType.TRIANGLE) {
 
 			mBlockIn.spriteName = "tri-block-locked";
 
@@ -49,7 +49,7 @@ public class BlockHinder : MonoBehaviour {
 				mBlockOut.flip = BlockFlips [0];
 				mBlockInPos.localPosition = BlockInOffset [0];
 			}
-		} else if (BlockGameMode.gameInt == BlockGameType.HEXA) {
+		} else if (BlockGameMode.gameType == BlockGameType.HEXA) {
 			mBlockIn.spriteName = "hexa-block-locked";
 		}
 	}
@@ -61,7 +61,7 @@ public class BlockHinder : MonoBehaviour {
 	{
 		BlockHinder newObject = null;
 
-		if (BlockGameMode.gameInt == BlockGameType.HEXA) {
+		if (BlockGameMode.gameType == BlockGameType.HEXA) {
 			newObject = parent.Spawn<BlockHinder> ("addons/blockfun/HexaHinder", Vector3.zero);
 		} else {
 			newObject = parent.Spawn<BlockHinder> ("addons/blockfun/BlockHinder", Vector3.zero);

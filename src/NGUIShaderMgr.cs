@@ -53,12 +53,12 @@ public static class NGUIShaderMgr
 		
 		bool _fullPath = fullPath;
 		string _name = name;
-		string path1;
+		string mappedPath;
 		// Only bare shader names listed in the map are redirected; names already under gl-shader/
 		// or absent from the map fall through to Shader.Find.
-		if (!fullPath && !name.StartsWith("gl-shader/") && mShader2Path.TryGetValue(name, out path1))
+		if (!fullPath && !name.StartsWith("gl-shader/") && mShader2Path.TryGetValue(name, out mappedPath))
 		{
-			_name = path1;
+			_name = mappedPath;
 			_fullPath = true;
 		}
 		if(_fullPath)

@@ -26,7 +26,7 @@ public class SpawnTests
         Assert.Equal(UIBasicSprite.Flip.Vertically, Sprite(up, "Outline").flip);
         Assert.Equal(1.8f, Sprite(up, "X").transform.localPosition.y);
 
-        BlockGameMode.gameInt = BlockGameType.HEXA;
+        BlockGameMode.gameType = BlockGameType.HEXA;
         try
         {
             BlockHinder hexa = BlockHinder.Create(board);
@@ -36,7 +36,7 @@ public class SpawnTests
         }
         finally
         {
-            BlockGameMode.gameInt = BlockGameType.TRIANGLE;
+            BlockGameMode.gameType = BlockGameType.TRIANGLE;
         }
     }
 

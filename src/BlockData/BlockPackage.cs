@@ -158,7 +158,7 @@ public static class BlockGlobal
 	static void PreparePackage()
 	{
 		if (string.IsNullOrEmpty (m_dir_package)) {
-			if (BlockGameMode.gameInt == BlockGameType.HEXA) {
+			if (BlockGameMode.gameType == BlockGameType.HEXA) {
 				m_dir_package = "hexa-package/";
 			} else {
 				m_dir_package = "block-package/";
