@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 
-#nullable disable
 namespace LitJson
 {
     /// <summary>

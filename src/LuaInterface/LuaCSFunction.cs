@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 
-#nullable disable
 namespace LuaInterface
 {
     /// <summary>

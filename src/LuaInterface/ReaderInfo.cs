@@ -1,4 +1,3 @@
-#nullable disable
 namespace LuaInterface
 {
     /// <summary>
