@@ -68,8 +68,7 @@ public class BlockHexaFooter : PolygonFooter {
 	}
 
 	/// <summary>
-	/// These hide the base members. A caller holding a PolygonFooter reference gets the base
-	/// versions instead.
+	/// These implement PolygonFooter, so a caller holding a PolygonFooter reference gets them too.
 	/// </summary>
 	new public BlockFooter footer {
 		get {

@@ -13,8 +13,7 @@ public class HexaFooter : BlockFooter
 	float mZoom = 1.0f;
 	
 	/// <summary>
-	/// These members hide the base members rather than override them, so they apply only when the
-	/// object is typed as HexaFooter.
+	/// These members implement BlockFooter, so they apply through a BlockFooter reference too.
 	/// </summary>
 	new public int width 
 	{ 
